@@ -49,5 +49,12 @@ public partial class Project_UserControls_ProjectItem280X210 : System.Web.UI.Use
     }
     private void BindControls()
     {
+        ProjectShowModel project = CurProject;
+        // Same picture naming as the 200x150 cards; the URL is relative to this control's folder.
+        imgProject.ImageUrl = "../ProjectPics/" + project.CreationCode + project.CategoryID + project.UserID + "280x210.jpg";
+        lblProjectName.Text = project.ProjectName;
+        lblCategory.Text = project.Category;
+        lblAddress.Text = project.Address;
+        lblProjectDescription.Text = project.ProjectDescription;
     }
 }
