@@ -6,6 +6,7 @@ cd "$(dirname "$0")"
 SITE=$(readlink -f "${SITE:-src}")
 PORT=${PORT:-8080}
 RUN=$(mktemp -d)
+chmod 755 "$RUN"  # nginx workers write request bodies here
 [ -f "$SITE/App_Data/crowdfunding.db" ] || sqlite3 "$SITE/App_Data/crowdfunding.db" < "$SITE/App_Data/schema.sql"
 cat > "$RUN/nginx.conf" <<CONF
 daemon off;

@@ -7,6 +7,8 @@
 <%@ Register TagPrefix="uc" TagName="SucceedIndex" Src="~/Project/UserControls/Project200X150SUCCEED_INDEX.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SucceedDiscover" Src="~/Project/UserControls/Project200X150SUCCEED_DISCOVER.ascx" %>
 <%@ Register TagPrefix="uc" TagName="ProjectItem280X210" Src="~/Project/UserControls/ProjectItem280X210.ascx" %>
+<%@ Register TagPrefix="uc" TagName="UpdateItem" Src="~/Project/UserControls/UpdateItem.ascx" %>
+<%@ Register TagPrefix="uc" TagName="CommentList" Src="~/Project/UserControls/CommentList.ascx" %>
 <!DOCTYPE html>
 <html>
 <head><meta charset="utf-8" /><title>Project</title></head>
@@ -20,6 +22,10 @@
   <uc:SucceedIndex ID="succeedIndex" runat="server" />
   <uc:SucceedDiscover ID="succeedDiscover" runat="server" />
   <uc:ProjectItem280X210 ID="projectItem" runat="server" />
+  <asp:Repeater ID="repeaterUpdates" runat="server"><ItemTemplate>
+    <uc:UpdateItem runat="server" UpdateView="<%# Container.DataItem %>" />
+  </ItemTemplate></asp:Repeater>
+  <uc:CommentList ID="commentList" runat="server" />
 </form>
 </body>
 </html>

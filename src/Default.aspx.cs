@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using QuasaLia.WAModel.ViewModels;
 using QuasaLia.WAModel.Common;
 
 /// <summary>The project page: Default.aspx?ProjectID=N shows project N through the user controls.</summary>
@@ -22,5 +25,17 @@ public partial class _Default : System.Web.UI.Page {
     succeedIndex.Project = show;
     succeedDiscover.Project = show;
     projectItem.CurProject = show;
+    // One UpdateItem per update; the CommentList gathers the comments on all of them.
+    QuasaLia.WADAL.Projects.ProjectUpdate dalUpdate = new QuasaLia.WADAL.Projects.ProjectUpdate();
+    List<UpdateViewModel> updates = new List<UpdateViewModel>();
+    DataTable comments = new DataTable();
+    foreach (DataRow row in dalUpdate.GetListByProject(project.ProjectID).Tables[0].Rows) {
+      UpdateViewModel update = dalUpdate.GetUpdateView(Convert.ToInt32(row["UpdateID"]));
+      updates.Add(update);
+      comments.Merge(update.Comments);
+    }
+    repeaterUpdates.DataSource = updates;
+    repeaterUpdates.DataBind();
+    commentList.ListComments = comments;
   }
 }
