@@ -7,6 +7,10 @@ using Mono.Data.Sqlite;
 namespace QuasaLia.WADAL {
   /// <summary>Runs SQL on the SQLite database named "ConnectionString" in web.config; args bind to @p0, @p1, …</summary>
   public static class DbHelperSQLite {
+    static SqliteConnection Connect() {
+      return new SqliteConnection(ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString);
+    }
+
     static SqliteCommand Command(SqliteConnection conn, string sql, object[] args) {
       SqliteCommand cmd = new SqliteCommand(sql, conn);
       for (int i = 0; i < args.Length; i++) {
@@ -16,7 +20,7 @@ namespace QuasaLia.WADAL {
     }
 
     public static DataSet Query(string sql, params object[] args) {
-      using (SqliteConnection conn = new SqliteConnection(ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString)) {
+      using (SqliteConnection conn = Connect()) {
         DataSet ds = new DataSet();
         new SqliteDataAdapter(Command(conn, sql, args)).Fill(ds);
         return ds;
@@ -24,7 +28,7 @@ namespace QuasaLia.WADAL {
     }
 
     public static int Execute(string sql, params object[] args) {
-      using (SqliteConnection conn = new SqliteConnection(ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString)) {
+      using (SqliteConnection conn = Connect()) {
         conn.Open();
         return Command(conn, sql, args).ExecuteNonQuery();
       }
