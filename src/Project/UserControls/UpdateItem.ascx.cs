@@ -129,8 +129,11 @@ public partial class Project_UserControls_UpdateItem : System.Web.UI.UserControl
             cModel.IsProjectOwner = false;
         }
         cModel.UpdateID = UpdateView.UpdateID;
-        // CurrentUser is dereferenced here without the null check used above, so a posting user
-        // must have a session.
+        // Without a session (expired, or never signed in) there is no user to post as, so nothing is saved.
+        if (CurrentUser == null)
+        {
+            return;
+        }
         cModel.UserID = CurrentUser.UserId;
         cModel.UserNickName = CurrentUser.DisplayName;
         dalComment.Add(cModel);
