@@ -99,7 +99,7 @@ public partial class Project_UserControls_UpdateItem : System.Web.UI.UserControl
             imgProject.ImageUrl = value.ProjectImage;
             // With no user photo the default image path is used, otherwise the 40x40 picture URL;
             // both get the same "../" prefix.
-            imgUserPhoto.ImageUrl = "../" + (string.IsNullOrEmpty(value.UserPhoto) ? "../images/User_Default_220_220.jpg" : Utility.GetPictureUrl(value.UserPhoto, "40x40")).ToString();
+            imgUserPhoto.ImageUrl = "../" + (string.IsNullOrEmpty(value.UserPhoto) ? "../images/User_Default_220_220.jpg" : Utility.GetPictureUrl(value.UserPhoto, "40x40"));
             rCommentList.DataSource = value.Comments;
             rCommentList.DataBind();
         }
